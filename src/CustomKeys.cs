@@ -477,6 +477,8 @@ namespace ApexCamera
             {
                 // WinForms app
 
+                // A tray icon still visible when the loop ends hangs or kills the process in its finalizer.
+                this.notifyIcon1.Visible = false;
                 Application.Exit();
             }
             else
