@@ -72,6 +72,7 @@ namespace ApexCamera
             // The dictionary indexer throws if the "Custom Keys" entry is absent, so the loaded
             // config must contain it.
             this.keysTxt.Text = keystrokeList["Custom Keys"];
+            comma = this.keysTxt.Text == "" ? "" : ",";
 
 
             int ii = 0;
@@ -168,7 +169,7 @@ namespace ApexCamera
         private Dictionary<string, string> keystrokeList = new Dictionary<string, string>();
         private List<string> applications = new List<String>();
         /// <summary>
-        /// Empty until the first token is appended, so the first token gets no leading separator.
+        /// Empty while the box is empty, so the first token gets no leading separator.
         /// </summary>
         private string comma = "";
 
@@ -328,8 +329,8 @@ namespace ApexCamera
                 case Keys.D7:
                 case Keys.D8:
                 case Keys.D9:
-                     // The digit key 1 is recorded by its enum name "D1".
-                     keysTxt.Text = keysTxt.Text + comma + Convert.ToString(actualKey).ToUpper();
+                     // The digit key 1 is recorded as "1", its enum name "D1" without the "D".
+                     keysTxt.Text = keysTxt.Text + comma + Convert.ToString(actualKey).Substring(1);
                     break;
                 default:
                     // Keys not listed here go through normal processing, so the buttons and
@@ -418,6 +419,10 @@ namespace ApexCamera
                                 if (key == "SPACE")
                                 {
                                     curKey = " ";
+                                }
+                                if (key == "COMMA")
+                                {
+                                    curKey = ",";
                                 }
                                 if (key == "TAB")
                                 {
@@ -527,6 +532,7 @@ namespace ApexCamera
         {
 
             this.keysTxt.Text = "";
+            comma = "";
         }
 
         private void cancelKeysBtn_Click(object sender, EventArgs e)

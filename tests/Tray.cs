@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -74,6 +75,34 @@ namespace ApexCamera.Tests
         public static MenuItem Item(CustomKeys form, string text)
         {
             return Get<ContextMenu>(form, "contextMenu1").MenuItems.Cast<MenuItem>().First(item => item.Text == text);
+        }
+
+        public static void Click(CustomKeys form, string button)
+        {
+            Get<Button>(form, button).PerformClick();
+        }
+
+        public static void Type(CustomKeys form, Keys key)
+        {
+            Message msg = new Message();
+            typeof(CustomKeys).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { msg, key });
+        }
+
+        /// <summary>The keys that a window of the test's own receives, as the active window, while send runs.</summary>
+        public static string[] KeysReceived(Action send)
+        {
+            List<string> received = new List<string>();
+            using (Form recorder = new Form { KeyPreview = true })
+            {
+                recorder.KeyDown += (sender, e) => received.Add(e.KeyData.ToString());
+                recorder.KeyPress += (sender, e) => received.Add(e.KeyChar.ToString());
+                recorder.Show();
+                recorder.Activate();
+                Pump(300);
+                send();
+                Pump(300);
+            }
+            return received.ToArray();
         }
 
         public static void Pump(int milliseconds)
