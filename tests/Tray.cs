@@ -84,8 +84,7 @@ namespace ApexCamera.Tests
 
         public static void Type(CustomKeys form, Keys key)
         {
-            Message msg = new Message();
-            typeof(CustomKeys).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { msg, key });
+            typeof(CustomKeys).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new Message(), key });
         }
 
         /// <summary>The keys that a window of the test's own receives, as the active window, while send runs.</summary>
