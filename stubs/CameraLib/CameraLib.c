@@ -40,7 +40,8 @@ int64_t etLib2RegRead(void)
         return 0x80;
     fgets(line, sizeof line, f);
     fclose(f);
-    if (strncmp(line, "pressed", 7) != 0 || (line[7] != '\0' && line[7] != '\n' && line[7] != '\r'))
+    line[strcspn(line, "\r\n")] = '\0';
+    if (strcmp(line, "pressed") != 0)
         return 0x80;
     f = open_state("w");
     if (f) {
