@@ -315,8 +315,8 @@ namespace ApexCamera
                 case Keys.X:
                 case Keys.Y:
                 case Keys.Z:
-                    // The enum name is stored, so letter A is recorded as "A".
-                    keysTxt.Text = keysTxt.Text + comma + Convert.ToString(actualKey).ToUpper();
+                    // Letter A is recorded as "a": SendKeys adds Shift to an uppercase letter.
+                    keysTxt.Text = keysTxt.Text + comma + Convert.ToString(actualKey).ToLower();
                     break;
 
                 case Keys.D0:

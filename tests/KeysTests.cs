@@ -44,7 +44,7 @@ namespace ApexCamera.Tests
                 Tray.Click(form, "CtrlBtn");
                 Tray.Type(form, Keys.A);
                 Tray.Type(form, Keys.D1);
-                Assert.Equal("CTRL,A,1", box.Text);
+                Assert.Equal("CTRL,a,1", box.Text);
                 Tray.Click(form, "saveKeysBtn");
                 Assert.False(form.Visible);
             });
@@ -52,15 +52,15 @@ namespace ApexCamera.Tests
             Tray.Run(form =>
             {
                 TextBox box = Tray.Get<TextBox>(form, "keysTxt");
-                Assert.Equal("CTRL,A,1", box.Text);
+                Assert.Equal("CTRL,a,1", box.Text);
                 Tray.Item(form, "Custom Settings").PerformClick();
                 Tray.Click(form, "F2Btn");
-                Assert.Equal("CTRL,A,1,F2", box.Text);
+                Assert.Equal("CTRL,a,1,F2", box.Text);
                 Tray.Click(form, "cancelKeysBtn");
                 Assert.False(form.Visible);
             });
             Settings.Default.Reload();
-            Tray.Run(form => Assert.Equal("CTRL,A,1", Tray.Get<TextBox>(form, "keysTxt").Text));
+            Tray.Run(form => Assert.Equal("CTRL,a,1", Tray.Get<TextBox>(form, "keysTxt").Text));
         }
 
         [Fact]
@@ -82,9 +82,10 @@ namespace ApexCamera.Tests
                     Tray.Click(form, button);
                 }
                 Tray.Type(form, Keys.D1);
-                Tray.Type(form, Keys.T);
+                Tray.Click(form, "CtrlBtn");
+                Tray.Type(form, Keys.A);
                 Tray.Click(form, "saveKeysBtn");
-                string[] named = Tray.KeysReceived(() => SendKeys.SendWait("^{F5}{ENTER}{TAB} ,1T"));
+                string[] named = Tray.KeysReceived(() => SendKeys.SendWait("^{F5}{ENTER}{TAB} ,1^a"));
                 Assert.NotEmpty(named);
                 Assert.Equal(named, Tray.KeysReceived(() =>
                 {
