@@ -59,7 +59,7 @@ namespace ApexCamera
         {
             // Disposing the form runs the Exit handler, so the form's lifetime is the
             // application's lifetime.
-            this.Disposed += new EventHandler(this.menuItem1_Click);
+            this.Disposed += new EventHandler(this.menuExit_Click);
 
             CustomKeyInitializeComponent();
 
@@ -118,7 +118,7 @@ namespace ApexCamera
             this.menuExit.Index = ii;
 
             this.menuExit.Text = "Exit";
-            this.menuExit.Click += new System.EventHandler(this.menuItem1_Click);
+            this.menuExit.Click += new System.EventHandler(this.menuExit_Click);
 
             // A negative or zero saved slot leaves every item unchecked.
             if (currentMenuIndex >= 1)
@@ -469,7 +469,7 @@ namespace ApexCamera
         [DllImport(@"CameraLib.dll", CallingConvention = CallingConvention.Cdecl)]
         public static extern long etLib2RegRead();
 
-        private void menuItem1_Click(Object Sender, EventArgs e)
+        private void menuExit_Click(Object Sender, EventArgs e)
         {
             // Close the form, which closes the application.
             this.checkCameraTimer.Stop();
