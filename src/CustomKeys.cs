@@ -160,7 +160,7 @@ namespace ApexCamera
             checkCameraTimer.Enabled = true;
             checkCameraTimer.Tick += new EventHandler(checkCamera);
 
-            KeyPress += new System.Windows.Forms.KeyPressEventHandler(Form1_KeyPress);
+            KeyPress += new System.Windows.Forms.KeyPressEventHandler(CustomKeys_KeyPress);
         }
         private bool running = true;
 
@@ -348,7 +348,7 @@ namespace ApexCamera
 
         }
 
-        void Form1_KeyPress(object sender, KeyPressEventArgs e)
+        void CustomKeys_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Among digit keys, only '1', '4' and '7' are marked handled.
             if ((e.KeyChar >= '0') && (e.KeyChar <= '9'))
