@@ -13,10 +13,10 @@ namespace ApexCamera
 
         public About()
         {
-            AboutInitializeComponent();
+            InitializeComponent();
         }
 
-        private void AboutInitializeComponent()
+        private void InitializeComponent()
         {
             this.productLbl = new System.Windows.Forms.Label();
             this.versionLbl = new System.Windows.Forms.Label();

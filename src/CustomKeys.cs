@@ -61,7 +61,7 @@ namespace ApexCamera
             // application's lifetime.
             this.Disposed += new EventHandler(this.menuExit_Click);
 
-            CustomKeyInitializeComponent();
+            InitializeComponent();
 
 
             configuration = new Config();
@@ -561,7 +561,7 @@ namespace ApexCamera
             base.Dispose(disposing);
         }
 
-        private void CustomKeyInitializeComponent()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.contextMenu1 = new System.Windows.Forms.ContextMenu();
