@@ -75,21 +75,21 @@ namespace ApexCamera
             comma = this.keysTxt.Text == "" ? "" : ",";
 
 
-            int ii = 0;
+            int menuIndex = 0;
 
             // Menu order is About, separator, one item per application, separator, Custom
             // Settings, separator, Exit. The slot arithmetic in checkCamera depends on this order.
             this.contextMenu1.MenuItems.Clear();
 
             this.contextMenu1.MenuItems.Add(menuAbout);
-            this.menuAbout.Index = ii++;
+            this.menuAbout.Index = menuIndex++;
 
             this.menuAbout.MenuItems.Clear();
 
             this.menuAbout.Text = "About";
             this.menuAbout.Click += new System.EventHandler(this.about_Click);
             this.contextMenu1.MenuItems.Add(this.menuSeperator);
-            this.menuSeperator.Index = ii++;
+            this.menuSeperator.Index = menuIndex++;
             this.menuSeperator.Text = "-";
 
             foreach (string item in this.applications)
@@ -97,25 +97,25 @@ namespace ApexCamera
                 MenuItem currentMenuItem = new MenuItem();
 
                 this.contextMenu1.MenuItems.Add(currentMenuItem);
-                currentMenuItem.Index = ii++;
+                currentMenuItem.Index = menuIndex++;
                 currentMenuItem.Text = item;
                 currentMenuItem.Click += new System.EventHandler(this.applicationKeys_Click);
             }
 
             this.contextMenu1.MenuItems.Add(menuSeperator1);
-            this.menuSeperator1.Index = ii++;
+            this.menuSeperator1.Index = menuIndex++;
             this.menuSeperator1.Text = "-";
             this.contextMenu1.MenuItems.Add(menucustomKeys);
-            this.menucustomKeys.Index = ii++;
+            this.menucustomKeys.Index = menuIndex++;
             this.menucustomKeys.Text = "Custom Settings";
             this.menucustomKeys.Click += new System.EventHandler(this.customKeys_Click);
 
             this.contextMenu1.MenuItems.Add(menuSeperator2);
-            this.menuSeperator2.Index = ii++;
+            this.menuSeperator2.Index = menuIndex++;
             this.menuSeperator2.Text = "-";
 
             this.contextMenu1.MenuItems.Add(menuExit);
-            this.menuExit.Index = ii;
+            this.menuExit.Index = menuIndex;
 
             this.menuExit.Text = "Exit";
             this.menuExit.Click += new System.EventHandler(this.menuExit_Click);
