@@ -19,7 +19,7 @@ namespace ApexCamera
             Application.SetCompatibleTextRenderingDefault(false);
 
             // Following is the Main form
-            CustomKeys cons = new CustomKeys();
+            new CustomKeys();
 
             // Run with the message loop (without the window)
             Application.Run();
