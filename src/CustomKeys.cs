@@ -316,7 +316,7 @@ namespace ApexCamera
                 case Keys.Y:
                 case Keys.Z:
                     // Letter A is recorded as "a": SendKeys adds Shift to an uppercase letter.
-                    keysTxt.Text = keysTxt.Text + comma + Convert.ToString(actualKey).ToLower();
+                    keysTxt.Text = keysTxt.Text + comma + Convert.ToString(actualKey).ToLowerInvariant();
                     break;
 
                 case Keys.D0:
